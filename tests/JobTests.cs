@@ -124,31 +124,30 @@ public class JobTests
         for (int n = 1; n <= 18; n++)
             typeof(SuperTeleport).GetField("target" + n).SetValue(superTeleport, At("Target" + n, n));
 
-        Assert.True(Enter(teleport, "teleport"));
+        Assert.True(Enter(teleport.OnTriggerEnter, audioEnter, "teleport"));
         Near(new Vector3(-1, 0, 0), teleport.transform.position);
         Assert.Same(teleport.pickSound, audioEnter.clip);
-        Assert.True(Enter(teleport, "teleport1"));
+        Assert.True(Enter(teleport.OnTriggerEnter, audioEnter, "teleport1"));
         Near(new Vector3(1, 0, 0), teleport.transform.position);
         for (int n = 1; n <= 18; n++) {
-            Assert.True(Enter(superTeleport, "teleport" + n));
+            Assert.True(Enter(superTeleport.OnTriggerEnter, audioEnter, "teleport" + n));
             Near(new Vector3(n, 0, 0), superTeleport.transform.position);
         }
         // Tags with no target: no move, no sound.
-        Assert.False(Enter(teleport, "teleport2"));
-        Assert.False(Enter(superTeleport, "teleport19"));
+        Assert.False(Enter(teleport.OnTriggerEnter, audioEnter, "teleport2"));
+        Assert.False(Enter(superTeleport.OnTriggerEnter, audioEnter, "teleport19"));
         Near(new Vector3(1, 0, 0), teleport.transform.position);
         Near(new Vector3(18, 0, 0), superTeleport.transform.position);
     }
 
-    /// <summary>The script's object enters a trigger of that tag; true when its sound plays.</summary>
-    static bool Enter(MonoBehaviour script, string tag)
+    /// <summary>A trigger of that tag is entered; true when audioEnter plays.</summary>
+    static bool Enter(System.Action<Collider> onTriggerEnter, AudioSource audioEnter, string tag)
     {
         GameObject zone = new GameObject("Zone");
         zone.tag = tag;
-        AudioSource sound = (AudioSource)script.GetType().GetField("audioEnter").GetValue(script);
-        sound.isPlaying = false;
-        script.GetType().GetMethod("OnTriggerEnter").Invoke(script, new object[] { zone.AddComponent<Collider>() });
-        return sound.isPlaying;
+        audioEnter.isPlaying = false;
+        onTriggerEnter(zone.AddComponent<Collider>());
+        return audioEnter.isPlaying;
     }
 
     [Fact]

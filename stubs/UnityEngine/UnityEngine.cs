@@ -345,8 +345,7 @@ namespace UnityEngine
 
         public static float GetAxis(string axisName)
         {
-            float value;
-            return axes.TryGetValue(axisName, out value) ? value : 0;
+            return axes.GetValueOrDefault(axisName);
         }
     }
 
@@ -361,8 +360,7 @@ namespace UnityEngine
 
         public static int GetInt(string key)
         {
-            int value;
-            return ints.TryGetValue(key, out value) ? value : 0;
+            return ints.GetValueOrDefault(key);
         }
     }
 
