@@ -6,6 +6,7 @@ public class Level2Perehod : UnityEngine.MonoBehaviour
 {
     public UnityEngine.Transform player;
     public UnityEngine.Transform playerTarget;
+    private bool dying;
 
     public Level2Perehod()
     {
@@ -17,8 +18,9 @@ public class Level2Perehod : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        if (UnityEngine.Vector3.Distance(transform.position, player.position) >= 50)
+        if (dying || UnityEngine.Vector3.Distance(transform.position, player.position) >= 50)
             return ;
+        dying = true;
         StartCoroutine_Auto(dead());
     }
 

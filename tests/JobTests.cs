@@ -91,10 +91,16 @@ public class JobTests
         exit.player.position = new Vector3(0, 0, 49);
         exit.Update();
         Assert.Equal(1, FadeInOut.fadeDir);
-        Play(2.5f);
+        Host.Frame(0.5f);
+        exit.Update();
+        Play(2f);
         Assert.Null(Application.loadedLevelName);
         Play(0.5f);
         Assert.Equal("Load3", Application.loadedLevelName);
+        // The player stayed in range a frame longer: dead() started once, so Load3 is not asked again.
+        Application.loadedLevelName = null;
+        Play(0.5f);
+        Assert.Null(Application.loadedLevelName);
     }
 
     [Fact]
