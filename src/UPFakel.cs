@@ -19,8 +19,8 @@ public class UPFakel : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnMouseDown()
     {
-        UnityEngine.GameObject findObjectOfType = UnityEngine.GameObject.Find("FPSCamera");
-        if (UnityEngine.Vector3.Distance(transform.position, findObjectOfType.transform.position) >= 3)
+        UnityEngine.GameObject fpsCamera = UnityEngine.GameObject.Find("FPSCamera");
+        if (UnityEngine.Vector3.Distance(transform.position, fpsCamera.transform.position) >= 3)
             return ;
         pickup();
     }
