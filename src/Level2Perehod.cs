@@ -1,4 +1,3 @@
-#pragma warning disable 108
 using System;
 
 [Serializable]
@@ -36,4 +35,3 @@ public class Level2Perehod : UnityEngine.MonoBehaviour
     {
     }
 }
-#pragma warning restore 108

@@ -1,4 +1,3 @@
-#pragma warning disable 108
 using System;
 
 [Serializable]
@@ -39,4 +38,3 @@ public class UPFakel : UnityEngine.MonoBehaviour
     {
     }
 }
-#pragma warning restore 108

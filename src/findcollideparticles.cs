@@ -1,4 +1,3 @@
-#pragma warning disable 219
 using System;
 
 [Serializable]
@@ -44,4 +43,3 @@ public class findcollideparticles : UnityEngine.MonoBehaviour
     {
     }
 }
-#pragma warning restore 219
